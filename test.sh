@@ -13,8 +13,8 @@ check() {
 }
 # a new folder goes in front; the empty entry stays
 check 'C:\Windows;;C:\Tools' "$app;C:\\Windows;;C:\\Tools"
-# a folder already listed in other letter case is left alone
-listed="C:\\Windows;$(printf '%s' "$app" | tr a-z A-Z)"
+# a folder already listed, in quotes, with a trailing / and in other letter case, is left alone
+listed="C:\\Windows;\"$(printf '%s' "$app" | tr a-z A-Z)/\""
 check "$listed" "$listed"
 echo "$pass passed, $fail failed"
 [ "$fail" = 0 ]

@@ -14,8 +14,8 @@ namespace EditSystemPathVariable
             foreach (var item in path.Split(new[] {";"}, StringSplitOptions.RemoveEmptyEntries))
             {
                 // Match is whole-entry and case-insensitive, so "C:\Tools" equals "c:\tools", but
-                // a listed entry with a trailing backslash or in quotes is not treated as a match.
-                if (string.Compare(item, Directory.GetCurrentDirectory(), true) == 0)
+                // quotes around an entry and one trailing directory separator are taken off first.
+                if (string.Compare(Path.TrimEndingDirectorySeparator(item.Trim('"')), Directory.GetCurrentDirectory(), true) == 0)
                 {
                     //We found this, so we don't need to continue.
                     return;
